@@ -1,0 +1,125 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Core;
+using Brimeto.Types.Devices;
+
+namespace Brimeto.Sally.CameraDeveloper 
+{
+	/// <summary>
+	/// SetVideoEncoderSettings_Response
+	/// </summary>
+	[Response]
+	public class SetVideoEncoderSettings_Response : DeviceResponse<SetVideoEncoderSettings_Response>
+	{
+		#region constants
+		/// <summary>
+		/// Same Id as SetVideoEncoderSettings_Request. The pair must share it.
+		/// </summary>
+		public const byte Id = 18;
+		#endregion //constants
+	
+		#region constructors
+		/// <summary>
+		/// Default constructor
+		/// </summary>
+		public SetVideoEncoderSettings_Response()
+		{
+		}
+#endregion //constructors
+		#region IDeviceResponse properties
+
+		/// <summary>
+		/// Returns true if Response is purely for internal purposes (in other words it is not the part of external public API).
+		/// </summary>
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get { return false; }
+		}
+
+
+		/// <summary>
+		/// Unique function identifier
+		/// </summary>
+		[Browsable(false)]
+		public override byte Func_Id 
+		{
+			get { return Id; }
+		}
+
+		/// <summary>
+		/// Function Name
+		/// </summary>
+		[Browsable(false)]
+		public override string Func_Name
+		{
+			get { return "SetVideoEncoderSettings"; }
+		}
+
+		/// <summary>
+		/// Returns DeviceInterfaceId (a.k.a ServiceId) corresponding to this Response
+		/// </summary>
+		[Browsable(false)]
+		public override byte Func_InterfaceId
+		{
+			get { return 51; }
+		}
+
+
+		/// <summary>
+		/// Default TimeOut used  when sendins Response.
+		/// </summary>
+		/// <remarks>
+		/// Default TimeOut returned when <br/>
+		/// TimeOut is never changed. <br/>
+		/// <i>IDevice.Send(..)</i> uses Default timeout. <br/>
+		/// <i>IDevice.BeginSend(..)</i> uses Default timeout. <br/>
+		/// </remarks>
+		[Browsable(false)]
+		public override TU16 DefaultTimeOut
+		{
+			get { return (TU16)(ushort)0; }
+		}
+		#endregion //IDeviceResponse properties
+
+
+		#region methods
+
+		/// <summary>
+		/// Pack Response into binary form
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			// The acknowledgement has no payload, so nothing is written.
+			try
+			{
+            }
+			catch(Exception) 
+			{
+				throw;
+			}
+		}
+		
+		/// <summary>
+		/// Unpack Response from binary form
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				// Reads nothing and ignores count, so the result is always YES.
+				base.Parsed = ParsedStatus.YES;
+			}
+			catch(Exception)
+			{
+				base.Parsed = ParsedStatus.ERR;
+				throw;
+			}
+		}
+
+		#endregion //methods
+	}//end SetVideoEncoderSettings_Response
+
+}
