@@ -113,6 +113,22 @@ namespace Brimeto.InstallManager.Installer
     }
 
     /// <summary>
+    /// True when the command has its number of words, else shows the command's usage.
+    /// </summary>
+    static bool HasArguments(string[] words, int count)
+    {
+      if (words.Length == count)
+        return true;
+      ShowUsage(words[0]);
+      return false;
+    }
+
+    static void ShowUsage(string command)
+    {
+      Console.WriteLine("Usage: " + myUsage.Find(u => u.Split(' ')[0] == command));
+    }
+
+    /// <summary>
     /// The Greek table when the UI language is Greek, else the fuller Traditional Chinese one.
     /// </summary>
     static dynamic PickTexts(CultureInfo culture)
