@@ -4,7 +4,6 @@ using System.ComponentModel;
 using Brimeto.Sally;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Core.Devices.Drivers;
 using Brimeto.Sally.InstrumentManager;
 namespace Brimeto.Sally.InstrumentManager
 {

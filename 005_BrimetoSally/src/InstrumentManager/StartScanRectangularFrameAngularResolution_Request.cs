@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.ComponentModel;
-using Brimeto.Sally.InstrumentManager.PrimitiveTypes;
-using Brimeto.Sally.InstrumentManager.Commands;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

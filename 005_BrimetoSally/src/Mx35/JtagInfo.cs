@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.ComponentModel;
 using Brimeto.Types;
-using Brimeto.Types.Globals;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Sally.Mx35
