@@ -8,6 +8,15 @@ namespace FirmwareUpdateInterface
     {
         public string InstrumentName;  // 例 ＭＳ９Ｘ９ - ｗｉｔｈ　ＦＦ３
         public string FirmwareVersion;  // 例 １．１．６．５
+        public string InstrumentSerialNumber;  // 機器のシリアル番号
+        public string ModelName;  // モデル名
+        public string ModelNumber;  // モデル番号
+        public string SerialNumber;  // 本体のシリアル番号
+        public string FirmwareDowngradeLimit;  // ダウングレード可能な最低ＦＷバージョン
+        public DateTime NextServiceDate;  // 次回サービス日
+        public DateTime HardwareWarranty;  // ハードウエア保証期限
+        public bool BatteryOk;  // バッテリー状態
+        public int BatteryLevel;  // バッテリー残量（％）
     }
 
     /// <summary>
@@ -44,8 +53,9 @@ namespace FirmwareUpdateInterface
         Unknown = 0,
         Updating = 1,  // 更新中
         Done = 2,  // 更新完了
+        Failed = 3,  // 更新失敗
         /// <summary>
-        /// Error is 99, leaving a gap after Done, so casts from stored or transmitted integers must
+        /// Error is 99, leaving a gap after Failed, so casts from stored or transmitted integers must
         /// not assume consecutive values.
         /// </summary>
         Error = 99,

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Xml.Linq;
 using SxForTim;
 
 namespace Brimeto.InstallManager.Installer
@@ -27,6 +28,21 @@ namespace Brimeto.InstallManager.Installer
       return DateTime.ParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture);
     }
 
+    /// <summary>
+    /// The instrument layer reports a missing instrument as a failed connection: the installer
+    /// names it so.
+    /// </summary>
+    static void ShowInstrumentResult(string resultXml)
+    {
+      if ((string)XElement.Parse(resultXml).Element("ErrorCode") != ((int)TimErrorCodeEnum.TimErrorConnectionFailed).ToString())
+      {
+        ShowResult(resultXml);
+        return;
+      }
+      Console.WriteLine(resultXml);
+      Console.WriteLine(myTexts.NoInstrumentDetected);
+    }
+
     static void Instrument(string[] words, int count, Func<ISXxOperations, bool> operation)
     {
       if (!HasArguments(words, count))
@@ -36,7 +52,7 @@ namespace Brimeto.InstallManager.Installer
         myInstrument = SXxOperations.CreateInstance();
         myInstrument.OnReportProgress += ShowProgress;
         myInstrument.OnReportStatus += ShowStatus;
-        myInstrument.OnReportResult += ShowResult;
+        myInstrument.OnReportResult += ShowInstrumentResult;
       }
       try
       {

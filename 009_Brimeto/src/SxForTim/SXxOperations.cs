@@ -37,6 +37,10 @@ namespace SxForTim
         "Setting instrument hardware warranty failed."
       },
       {
+        TimErrorCodeEnum.TimErrorSetNextServiceDateFailed,
+        "Setting instrument next service date failed."
+      },
+      {
         TimErrorCodeEnum.TimErrorSetServiceDateFailed,
         "Setting instrument service date failed."
       },
