@@ -69,7 +69,7 @@ namespace FileTransfer
             this.ComPort.Close();
 
             // The port is closed first so the listener loop's IsOpen test also ends.
-            listenThread.Abort();
+            listenThread.Join();
 
             this.InputStream = null;
             this.OutputStream = null;
@@ -83,9 +83,16 @@ namespace FileTransfer
         {
             do
             {
-                if (this.ComPort.IsOpen && this.ComPort.BytesToRead >= this.ComPort.ReceivedBytesThreshold)
+                try
                 {
-                    this.OnAsyncDataReceived();
+                    if (this.ComPort.IsOpen && this.ComPort.BytesToRead >= this.ComPort.ReceivedBytesThreshold)
+                    {
+                        this.OnAsyncDataReceived();
+                    }
+                }
+                // Close can dispose the port between the IsOpen test and the read; the loop then ends.
+                catch (Exception) when (!this.ComPort.IsOpen)
+                {
                 }
 
             } while (this.ComPort.IsOpen);

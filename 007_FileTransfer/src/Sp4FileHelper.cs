@@ -69,7 +69,12 @@ namespace FileTransfer
         /// <summary>
         /// Failed
         /// </summary>
-        Failed
+        Failed,
+
+        /// <summary>
+        /// Ended because the device refused or did not answer a step
+        /// </summary>
+        CompletedWithError
     }
 
     /// <summary>
