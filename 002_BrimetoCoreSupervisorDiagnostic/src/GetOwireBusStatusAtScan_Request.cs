@@ -3,7 +3,6 @@ using System.IO;
 using System.ComponentModel;
 using Brimeto.Types.Devices;
 using Brimeto.Types;
-using Brimeto.Logging;
 // USED NAMESPACES
 
 namespace Brimeto.Core.SupervisorDiagnostic

@@ -66,8 +66,8 @@ namespace Brimeto.Xnp.Wrapper.Helpers
             // Keep track of current position in the original stream
             long savedPosition = stream.Position;
 
-            // Be sure to set the original stream to begin reading from the start of the stream
-            stream.Seek(0, SeekOrigin.Begin);
+            // Be sure to set the original stream to begin reading at the offset
+            stream.Seek(offset, SeekOrigin.Begin);
 
             // Copy from the original stream
             byte[] part = new byte[offset + count];

@@ -284,7 +284,7 @@ namespace Brimeto.Xnp.Wrapper.Reflection
             // * add current path
             string cb = Assembly.GetExecutingAssembly().GetName().CodeBase;
             string ab = Path.GetDirectoryName(cb.Substring((Uri.UriSchemeFile + Uri.SchemeDelimiter).Length - 2));
-            if (cb.StartsWith(Uri.UriSchemeFile + Uri.SchemeDelimiter + "/"))
+            if (cb.StartsWith(Uri.UriSchemeFile + Uri.SchemeDelimiter + "/") && Path.DirectorySeparatorChar == '\\') // * "file:///C:/..." on Windows; on Linux the third "/" starts the path
             {
                 ab = Path.GetDirectoryName(cb.Substring((Uri.UriSchemeFile + Uri.SchemeDelimiter + "/").Length));
             }
@@ -297,7 +297,7 @@ namespace Brimeto.Xnp.Wrapper.Reflection
             // * add calling assembly's location
             cb = Assembly.GetCallingAssembly().GetName().CodeBase;
             ab = Path.GetDirectoryName(cb.Substring((Uri.UriSchemeFile + Uri.SchemeDelimiter).Length - 2));
-            if (cb.StartsWith(Uri.UriSchemeFile + Uri.SchemeDelimiter + "/"))
+            if (cb.StartsWith(Uri.UriSchemeFile + Uri.SchemeDelimiter + "/") && Path.DirectorySeparatorChar == '\\') // * "file:///C:/..." on Windows; on Linux the third "/" starts the path
             {
                 ab = Path.GetDirectoryName(cb.Substring((Uri.UriSchemeFile + Uri.SchemeDelimiter + "/").Length));
             }

@@ -16,6 +16,24 @@ namespace Brimeto.Xnp.Common.HelpClasses
         }
 
         /// <summary>
+        /// The SSDP address ("ip:port") from the BRIMETO_SSDP_ADDRESS setting, or
+        /// 239.255.255.250:1900 when the setting is absent.
+        /// </summary>
+        public static IPEndPoint SsdpEndPoint
+        {
+            get { return ParseEp(Environment.GetEnvironmentVariable("BRIMETO_SSDP_ADDRESS") ?? "239.255.255.250:1900"); }
+        }
+
+        /// <summary>
+        /// True when the SSDP address is a loopback address: then only the loopback adapter and
+        /// 127.0.0.1 are used, instead of every other adapter, and no multicast group is joined.
+        /// </summary>
+        public static bool LoopbackOnly
+        {
+            get { return IPAddress.IsLoopback(SsdpEndPoint.Address); }
+        }
+
+        /// <summary>
         /// Checks, if a network adapter is in a given list of network adapters.
         /// if current adapter.Ipv4 is null, return None
         ///    if current ip does match with any ip in the given list, return Equal
@@ -144,7 +162,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             {
                 if (ipAddr.Address.AddressFamily == AddressFamily.InterNetwork 
                     && !ipAddr.Address.Equals(IPAddress.Any)
-                    && !ipAddr.Address.Equals(IPAddress.Loopback))
+                    && ipAddr.Address.Equals(IPAddress.Loopback) == LoopbackOnly)
                 {
                     return ipAddr.Address;
                 }
@@ -245,7 +263,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 if (IsAcceptable(adapter.NetworkInterfaceType, includeList, excludeList))
                 {
                     if (adapter.NetworkInterfaceType != NetworkInterfaceType.Tunnel &&
-                        adapter.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                        (adapter.NetworkInterfaceType == NetworkInterfaceType.Loopback) == LoopbackOnly)
                     {
                         if (adapter.OperationalStatus == OperationalStatus.Up)
                         {

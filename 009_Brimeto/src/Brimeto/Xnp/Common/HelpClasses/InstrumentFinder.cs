@@ -45,7 +45,8 @@ namespace Brimeto.Xnp.Common.HelpClasses
         /// reply or notify fails verification.
         /// </summary>
         private readonly List<string> _searches = new List<string>();
-        private readonly IPAddress _ssdpBroadcastIp = IPAddress.Parse("239.255.255.250");
+        private readonly IPAddress _ssdpBroadcastIp = AdapterHelper.SsdpEndPoint.Address;
+        private readonly int _ssdpPort = AdapterHelper.SsdpEndPoint.Port;
         private readonly List<CommSocket> _commSocks = new List<CommSocket>();
         private NetworkInterface[] _currentInterfaces;
 
@@ -240,14 +241,14 @@ namespace Brimeto.Xnp.Common.HelpClasses
 
             var sb = new StringBuilder();
             sb.AppendFormat("M-SEARCH * HTTP/1.1\r\n");
-            sb.AppendFormat("HOST: {0}:{1}\r\n", "239.255.255.250", 1900);
+            sb.AppendFormat("HOST: {0}:{1}\r\n", _ssdpBroadcastIp, _ssdpPort);
             sb.AppendFormat("MAN: \"ssdp:discover\"\r\n");
             sb.AppendFormat("ST: {0}\r\n", uuid);
             // MX 3 asks responders to spread their replies over up to 3 s.
             sb.AppendFormat("MX: {0}\r\n", 3);
 
             var sbBytes = Encoding.ASCII.GetBytes(sb.ToString());
-            var bcastIp = new IPEndPoint(_ssdpBroadcastIp, 1900);
+            var bcastIp = new IPEndPoint(_ssdpBroadcastIp, _ssdpPort);
             // Each adapter's send socket is bound to that adapter's address, so the same request
             // leaves once per adapter.
             lock (_commSocks)
@@ -381,7 +382,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
         {
             foreach (var s in parts)
             {
-                if (s.StartsWith(part, StringComparison.InvariantCultureIgnoreCase))
+                if (s.StartsWith(part + ":", StringComparison.InvariantCultureIgnoreCase))
                 {
                     var idx = s.IndexOf(':', 0);
                     // idx must be beyond position 1, so a line whose colon is at the very start
@@ -628,10 +629,11 @@ namespace Brimeto.Xnp.Common.HelpClasses
                   SocketOptionLevel.IP,
                   SocketOptionName.MulticastTimeToLive, 2);
 
-                sock.SetSocketOption(
-                    SocketOptionLevel.IP,
-                    SocketOptionName.AddMembership,
-                    new MulticastOption(_ssdpBroadcastIp));
+                if (!AdapterHelper.LoopbackOnly)
+                    sock.SetSocketOption(
+                        SocketOptionLevel.IP,
+                        SocketOptionName.AddMembership,
+                        new MulticastOption(_ssdpBroadcastIp));
 
                 sock.SetSocketOption(
                     SocketOptionLevel.IP,
@@ -672,7 +674,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             try
             {
                 if (netIf.NetworkInterfaceType == NetworkInterfaceType.Tunnel ||
-                    netIf.NetworkInterfaceType == NetworkInterfaceType.Loopback)
+                    (netIf.NetworkInterfaceType == NetworkInterfaceType.Loopback) != AdapterHelper.LoopbackOnly)
                 {
                     return false;
                 }
@@ -756,9 +758,10 @@ namespace Brimeto.Xnp.Common.HelpClasses
 
                 // Membership is joined on the adapter's index, so that multicast NOTIFY traffic
                 // arriving on this adapter reaches the port 1900 socket.
-                inSock.SetSocketOption(SocketOptionLevel.IP,
-                    SocketOptionName.AddMembership,
-                    new MulticastOption(_ssdpBroadcastIp, index));
+                if (!AdapterHelper.LoopbackOnly)
+                    inSock.SetSocketOption(SocketOptionLevel.IP,
+                        SocketOptionName.AddMembership,
+                        new MulticastOption(_ssdpBroadcastIp, index));
 
 
                 // All done, create the object...

@@ -319,7 +319,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
         public IRequestInfo PVarStore(IXnpDeviceHandler deviceHandler, IEnumerable<VariableItem> varList)
         {
             if (deviceHandler == null)
-                throw new Exception("Trying to call PtVarClearCommit without valid/registered ImClient");
+                throw new Exception("Trying to call PVarStore without valid/registered ImClient");
 
             var arrTV = new Types.TArray<Core.Variables.TVariable>();
             foreach (var item in varList)
