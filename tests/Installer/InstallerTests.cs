@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using Brimeto.InstallManager.Installer;
@@ -71,6 +70,30 @@ namespace Brimeto.Tests.Installer
       string shown = Run("signin\nuser@example.com\nsecret\n", "zh-TW", "http://127.0.0.1:9/");
       Assert.Contains("聯絡更新伺服器失敗", shown);
       Assert.DoesNotContain("使用者驗證失敗", shown);
+    }
+  
+    [Fact]
+    public void InstrumentCommandsShowTheOutcomeInTheTablesWords()
+    {
+      string file = Path.GetTempFileName();
+      File.Copy(Path.Combine(Stub.Root, "stubs", "SxInstrumentApi", "sample-instrument.txt"), file, true);
+      Environment.SetEnvironmentVariable("SX_INSTRUMENT_FILE", file);
+      try
+      {
+        string shown = Run("instrument\ninstrument-option-check NOPE\ninstrument-service 20-1-1\n", "el-GR");
+        Assert.Contains("<FirmwareVersion>2.0.0</FirmwareVersion>", shown);
+        Assert.Contains("Η λειτουργία ολοκληρώθηκε επιτυχώς.", shown);
+        Assert.Contains("Δεν έχει εγκατασταθεί.", shown);
+        Assert.Contains("Usage: instrument-service <yyyy-MM-dd>", shown);
+
+        File.Delete(file);
+        Assert.Contains("Δεν εντοπίστηκε όργανο", Run("instrument\n", "el-GR"));
+      }
+      finally
+      {
+        Environment.SetEnvironmentVariable("SX_INSTRUMENT_FILE", null);
+        File.Delete(file);
+      }
     }
   }
 }
