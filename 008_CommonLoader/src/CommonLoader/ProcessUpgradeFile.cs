@@ -204,11 +204,11 @@ namespace CommonLoader
                         else
                         {
                             // assemble date of creation from version.txt
-                            DateTime firmwareDate;
+                            DateTime firmwareDate = new DateTime();
                             // When the date cannot be read from the archive, the failure is logged
                             // and the file's last write time is used, so the date is always set
                             // once the name check passes.
-                            if (myProcessTarFile.GetFirmwareDate(selectedPath, selectedFile, temporaryFolder, out firmwareDate))
+                            if (myProcessTarFile.GetFirmwareDate(selectedPath, selectedFile, temporaryFolder, ref firmwareDate))
                             {
                                 Communication.MyDetectingSettings.UpgradeFileDate = firmwareDate;
                             }

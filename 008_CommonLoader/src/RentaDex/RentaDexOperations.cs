@@ -1750,6 +1750,8 @@ namespace RentaDex
         /// </summary>
         private CommonLoader.Receiver.SerialPortTypesEnum GetCOMPortType(string name)
         {
+            // The registry exists only on Windows; elsewhere the port type stays Unknown.
+            if (!OperatingSystem.IsWindows()) return CommonLoader.Receiver.SerialPortTypesEnum.Unknown;
             RegistryKey lm = Registry.LocalMachine.CreateSubKey("HARDWARE\\DEVICEMAP\\SERIALCOMM", RegistryKeyPermissionCheck.ReadSubTree);
             string[] v = lm.GetValueNames();
             for (int i = 0; i < v.Length; i++)
@@ -2637,12 +2639,11 @@ namespace RentaDex
                                         {
                                             return RentaDexDefinitions.TIMErrorCodeEnum.TIMErrorRadioLicenseFileFrequency;
                                         }
-                                        // A transmit entry sets both TX and RX for its channel. A
-                                        // later receive entry overrides RX, but only at the next
-                                        // index, because Index moves on after each entry.
+                                        // A transmit entry sets both TX and RX for its channel. The
+                                        // receive entry that follows overrides RX on the same
+                                        // channel, and only it moves Index on.
                                         myLicenseFileRadioConfiguration.MyFrequenciesTable[Index].MyTXFrequency = Convert.ToUInt32(freqvalue.FirstChild.InnerText);
                                         myLicenseFileRadioConfiguration.MyFrequenciesTable[Index].MyRXFrequency = Convert.ToUInt32(freqvalue.FirstChild.InnerText);
-                                        Index += 1;
                                     }
                                 }
                                 else if (freqtag.Name == "receive")
@@ -2774,7 +2775,7 @@ namespace RentaDex
                 }
                 myProgress += 2;
                 OnReportProgress(myProgress);
-                if (CommonLoader.Communication.MyPASHCommands.RequestAlarms(CommonLoader.Communication.MySerialPort, myCancel)
+                if (CommonLoader.Communication.MyPASHCommands.RequestAlarms(CommonLoader.Communication.MySerialPort, myCancel, 2)
                     != CommonLoader.Commands.CommandResultsEnum.OK)
                 {
                     myError = true;
