@@ -95,5 +95,18 @@ namespace Brimeto.Tests.Installer
         File.Delete(file);
       }
     }
+  
+    [Fact]
+    public void ReceiverCommandsShowTheOutcomeInTheTablesWords()
+    {
+      using (Stub receiver = Stub.Start("receiver.py", "--state", Path.Combine(Stub.Root, "tests", "Receiver", "Data", "receiver_r4s.json")))
+      {
+        string shown = Run("receiver\nreceiver " + receiver.FirstLine + "\nreceiver-option-check RTK0000000001\n", "el-GR");
+        Assert.Contains("Usage: receiver <port>", shown);
+        Assert.Contains("<ProductName>R4s</ProductName>", shown);
+        Assert.Contains("Η λειτουργία ολοκληρώθηκε επιτυχώς.", shown);
+        Assert.Contains("Σφάλμα: The option is not installed.", shown);
+      }
+    }
   }
 }
