@@ -70,7 +70,8 @@ namespace GarviRo.Diagnostics
             // Any failure is swallowed so logging never throws into the host program.
             try {
                 // The writer is opened in append mode per call and closed in finally, so the file
-                // is not held open between writes.
+                // is not held open between writes. The folder is made on the first write.
+                Directory.CreateDirectory (Path.GetDirectoryName (FilePath));
                 Log = new StreamWriter(FilePath, true);
 
                 string timestamp = string.Format ("{0}: ", DateTime.Now.ToString ("T",

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using FileTransfer;
+using GarviRo.Diagnostics;
 using Xunit;
 
 namespace Brimeto.Tests.Sp4FileTransfer
@@ -82,6 +83,7 @@ namespace Brimeto.Tests.Sp4FileTransfer
       Assert.True(this._device.GetIdentification(Run(this._device.GetIdentificationAsync())));
       Assert.Equal("SP90m", this._device.ActualName);
       Assert.Equal("SN42", this._device.SerialNumber);
+      Assert.Contains("Device: Identified: Product: SP90M: S/N: SN42", File.ReadAllText(LogFile.Default.FilePath));
     }
 
     [Fact]
