@@ -19,8 +19,9 @@
 #   Files in --state JSON are given as base64 text. rx.put_file(drive, path, data) stores a file.
 import base64, datetime, json, os, sys, tty
 
-DEFAULTS = {"model": "SP90M", "firmware": "5.4.12", "firmware_date": "15/03/2021", "hardware": "1",
-            "geofence": "0000000000", "options": "", "part_number": "1100-00", "serial": "5837A00123",
+DEFAULTS = {"model": "SP90M", "firmware": "5.4.12", "firmware_date": "15/03/2021", "firmware_end": "31/12/2030",
+            "geofence": "0000000000", "option_codes": {}, "options_installed": [], "part_number": "1100-00",
+            "serial": "5837A00123",
             "port": "A", "baud": "9",
             "drives": {"0": {"total": 64000000, "files": {}}, "1": {"total": 8000000000, "files": {}},
                        "3": {"total": 16000000, "files": {}}}}
@@ -114,9 +115,11 @@ class Receiver:
 
 
 def rid(rx, args):
+    """Field 5 is the end of validity; the geofence is followed by the ids of the installed options."""
     s = rx.state
-    rx.reply(",".join(["$PASHR,RID", s["model"], s["firmware"], s["firmware_date"], s["hardware"],
-                       s["geofence"] + s["options"], s["part_number"], s["serial"]]))
+    installed = "".join(s["option_codes"][code].split(",")[0] for code in s["options_installed"])
+    rx.reply(",".join(["$PASHR,RID", s["model"], s["firmware"], s["firmware_date"], s["firmware_end"],
+                       s["geofence"] + installed, s["part_number"], s["serial"]]))
 
 
 def prt(rx, args):

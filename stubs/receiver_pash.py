@@ -1,11 +1,11 @@
 # Stand-in receiver, part two: the $PASH sentences of 008 (detection, info, options, XDL radio, firmware upgrade).
 #
-# Loaded by stubs/receiver.py, which calls register(rx). It answers $PASHQ,RID as 008 reads it (field 5 the end
-# of validity, then geofence + installed option ids), answers every sentence after 5 ms and none while rebooting.
+# Loaded by stubs/receiver.py, which calls register(rx). It answers every sentence after 5 ms and none while
+# rebooting. It reads receiver.py's firmware_end "dd/MM/yyyy" (RID end of validity), option_codes
+# {"<13-char code>": "<id>,<name>"} (codes this receiver accepts) and options_installed [codes].
 # Extra --state JSON keys (defaults below):
-#   firmware_end "dd/MM/yyyy" (RID end of validity), warranty "ddMMyyyy" (TST,EXP), anti_theft / locked (bool),
+#   warranty "ddMMyyyy" (TST,EXP), anti_theft / locked (bool),
 #   power_source (0 internal battery, 1 external battery, 2 external DC), battery (%), bt_mac, bt_name, hid,
-#   option_codes {"<13-char code>": "<id>,<name>"} (codes this receiver accepts), options_installed [codes],
 #   radio {power ON/OFF, serial, firmware, country (XDL byte), power_limit and current_power (0 0.1 W, 1 0.5 W,
 #   2 1 W, 3 2 W...), spacing (0 25 kHz, 1 12.5 kHz, 2 6.25 kHz), channel, channels {"n": [rx Hz, tx Hz]}},
 #   bt_firmware, upgrade_seconds (reboot time after UPL,UPG).
@@ -13,9 +13,9 @@ import copy, datetime, io, re, tarfile, time
 
 POWERS = ["100mW", "500mW", "1W", "2W", "4W", "8W", "16W", "25W", "35W"]
 SPACINGS = ["25.0", "12.5", "6.25"]
-PASH_DEFAULTS = {"firmware_end": "31/12/2030", "warranty": "31122028", "anti_theft": False, "locked": False,
+PASH_DEFAULTS = {"warranty": "31122028", "anti_theft": False, "locked": False,
                  "power_source": 2, "battery": 95, "bt_mac": "00:1A:7D:DA:71:13", "bt_name": "RX5837",
-                 "hid": "HW4A21", "bt_firmware": "2.1.0", "option_codes": {}, "options_installed": [], "upgrade_seconds": 30,
+                 "hid": "HW4A21", "bt_firmware": "2.1.0", "upgrade_seconds": 30,
                  "radio": {"power": "OFF", "serial": "XDL12715S13S", "firmware": "V02.10", "country": 1,
                            "power_limit": 3, "current_power": 3, "spacing": 0, "channel": 1,
                            "channels": {"1": [410000000, 420000000]}}}
@@ -29,7 +29,7 @@ def register(rx):
     rx.upgrade = None       # (file name, reboot end time) while the receiver restarts
     serve_sentence = rx.dispatch
     rx.dispatch = lambda raw: rebooting(rx) or time.sleep(0.005) or serve_sentence(raw)  # 5 ms to answer
-    rx.handlers.update({"$PASHQ,RID": rid, "$PASHS,BKL": lambda rx, args: rx.ack(),
+    rx.handlers.update({"$PASHS,BKL": lambda rx, args: rx.ack(),
                         "$PASHQ,ATH": lambda rx, args: rx.reply("$PASHR,ATH," + on_off(rx.state["anti_theft"])),
                         "$PASHQ,LCK": lambda rx, args: rx.reply("$PASHR,LCK,%s,0" % on_off(rx.state["locked"])),
                         "$PASHQ,VLP": vlp, "$PASHQ,TST,EXP": lambda rx, args: rx.reply("$PASHR,TST,EXP," + rx.state["warranty"]),
@@ -44,13 +44,6 @@ def register(rx):
 
 def on_off(flag):
     return "ON" if flag else "OFF"
-
-
-def rid(rx, args):
-    s = rx.state
-    installed = "".join(s["option_codes"][code].split(",")[0] for code in s["options_installed"])
-    rx.reply(",".join(["$PASHR,RID", s["model"], s["firmware"], s["firmware_date"], s["firmware_end"],
-                       s["geofence"] + installed, s["part_number"], s["serial"]]))
 
 
 def vlp(rx, args):
