@@ -151,7 +151,7 @@ namespace FileTransfer
 
             if (fileStatusRequest != null && fileStatusRequest.TotalMemory > 0)
             {
-                // SP80 reports an SD card. The other listed models report USB, which is not the
+                // SP80 reports an SD card. The other listed models also report the SD card, the
                 // drive the status request asked about for them. An unlisted name adds nothing.
                 switch (this.Name)
                 {
@@ -168,7 +168,7 @@ namespace FileTransfer
                     case Sp4Device.MPS865_DeviceName:
                     case Sp4Device.FAZA2_DeviceName:
                     case Sp4Device.SPS785_DeviceName:
-                        driveList.Add(usb);
+                        driveList.Add(sd);
                         break;
 
                     default:

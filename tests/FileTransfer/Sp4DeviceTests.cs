@@ -86,10 +86,12 @@ namespace Brimeto.Tests.Sp4FileTransfer
       Assert.Contains("Device: Identified: Product: SP90M: S/N: SN42", File.ReadAllText(LogFile.Default.FilePath));
     }
 
-    [Fact]
-    public void ListsTheDrivesWithTheSdCard()
+    [Theory]
+    [InlineData("SP80")]
+    [InlineData("SP90M")]
+    public void ListsTheDrivesWithTheSdCard(string model)
     {
-      this.Start("SP80", 100000);
+      this.Start(model, 100000);
       this._device.GetIdentification(Run(this._device.GetIdentificationAsync()));
 
       List<RemoteDriveInfo> drives = this._device.GetDriveList(Run(this._device.GetDriveListAsync()));
