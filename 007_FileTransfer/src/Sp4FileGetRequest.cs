@@ -93,6 +93,11 @@ namespace FileTransfer
                 do
                 {
                     numBytesRead = this.Connection.InputStream.Read(result, 0, maxCharacters);
+                    if (numBytesRead == 0)
+                    {
+                        this.Failed = true;
+                        continue;
+                    }
                     totalCount += numBytesRead;
 
                     //Move to the end of the response buffer to write out the data read.
@@ -131,6 +136,12 @@ namespace FileTransfer
                             else if (responseHeaderName.Contains(Sp4FileGetRequest.ACK_RESPONSE))
                             {
                                 requiredCount = endOfHeader;
+                            }
+                            else
+                            {
+                                LogFile.Default.WriteLine("File get request: Cannot find response: {0} Command: {1}", Sp4FileGetRequest.ACK_RESPONSE, this.Command);
+
+                                this.Failed = true;
                             }
                         }
                     }
