@@ -142,7 +142,7 @@ def fil_lst(rx, args):
     if entries is None:
         return rx.nak()
     if not entries:
-        return rx.reply("$PASHR,FIL,LST,0,0")
+        return rx.reply("$PASHR,FIL,LST,0")
     for i, (name, record) in enumerate(sorted(entries.items())):
         if record is None:
             rx.reply("$PASHR,FIL,LST,%d,%d,%s,,%s,D" % (len(entries), i, name, datetime.datetime.now().strftime("%d%m%Y,%H%M%S")))

@@ -88,6 +88,11 @@ namespace FileTransfer
                 {
                     // Read the next buffer of data
                     numBytesRead = Connection.InputStream.Read(binaryBuffer, 0, BLOCK_LENGTH);
+                    if (numBytesRead == 0)
+                    {
+                        Failed = true;
+                        continue;
+                    }
                     // This counts bytes, not list entries, so the 17 test below means "at least 17
                     // bytes have arrived", about the length of the "$PASHR,FIL,LST,N," header.
                     numValuesRead += numBytesRead;
@@ -118,8 +123,8 @@ namespace FileTransfer
                     if ((numValuesExpected == -1) && (numValuesRead >= 17))
                     {
                         // $PASHR,FIL,LST,<number>
-                        System.Text.RegularExpressions.Regex rgxValues = new System.Text.RegularExpressions.Regex(@"PASHR,FIL,LST,([0-9]+),.+");
-                        // The regex needs a comma after the count, so a header cut off right after
+                        System.Text.RegularExpressions.Regex rgxValues = new System.Text.RegularExpressions.Regex(@"PASHR,FIL,LST,([0-9]+)[^0-9]");
+                        // The regex needs a non-digit after the count, so a header cut off right after
                         // the number is left for the next pass.
                         System.Text.RegularExpressions.Match rgxMatch = rgxValues.Match(responseString);
                         if (rgxMatch.Success)

@@ -110,6 +110,10 @@ namespace Brimeto.Tests.Sp4FileTransfer
       Assert.Equal(new[] { "0\\logs\\a.txt", "0\\logs\\old" }, files.Select(f => f.FileName));
       Assert.Equal(new[] { 5L, 0L }, files.Select(f => f.FileSize));
       Assert.Equal(RemoteFileTypeEnum.Folder, files[1].FileType);
+
+      AsyncRequest empty = Run(this._device.GetFileListAsync("1"));
+      Assert.False(empty.Failed);
+      Assert.Empty(this._device.GetFileList(empty));
     }
 
     [Fact]
