@@ -138,6 +138,10 @@ namespace FileTransfer
                 {
                     // Read the next buffer of data
                     n = Connection.InputStream.Read(buf, 0, BLOCK_LENGTH);
+                    if (n == 0)
+                    {
+                        throw new EndOfStreamException();
+                    }
                     t = t + n;
 
                     // Append the response block to our response stream
