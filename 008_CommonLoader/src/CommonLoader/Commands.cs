@@ -171,6 +171,7 @@ namespace CommonLoader
         public bool ReadAnswer(SerialPort stream)
         {
             bool flag = false;
+            bool readFailed = false;
 
             // if the serial port stream is open
             if (stream.IsOpen)
@@ -211,12 +212,16 @@ namespace CommonLoader
                     {
                         MyErrorMessage = e.Message;
                         myCommandStatus = CommandStatusEnum.Error;
+                        readFailed = true;
                     }
                 }
                 finally
                 {
-                    flag = true;
-                    myCommandStatus = CommandStatusEnum.Received;
+                    if (!readFailed)
+                    {
+                        flag = true;
+                        myCommandStatus = CommandStatusEnum.Received;
+                    }
                 }
                 
                 return flag;
