@@ -102,21 +102,21 @@ namespace CommonLoader
                 return false;
             }
             // check product type
-            retVal = !(myAnswer[6] != (Byte)'P'
-                && myAnswer[7] != (Byte)'r'
-                && myAnswer[8] != (Byte)'o'
-                && myAnswer[9] != (Byte)'M'
-                && myAnswer[10] != (Byte)'a'
-                && myAnswer[11] != (Byte)'r'
-                && myAnswer[12] != (Byte)'k'
-                && myAnswer[13] != (Byte)'7'
-                && myAnswer[14] != (Byte)'0'
-                && myAnswer[15] != (Byte)'0'
-                && myAnswer[6] != (Byte)'M'
-                && myAnswer[7] != (Byte)'M'
-                && myAnswer[8] != (Byte)'3'
-                && myAnswer[9] != (Byte)'0'
-                && myAnswer[10] != (Byte)'0');
+            retVal = !((myAnswer[6] != (Byte)'P'
+                || myAnswer[7] != (Byte)'r'
+                || myAnswer[8] != (Byte)'o'
+                || myAnswer[9] != (Byte)'M'
+                || myAnswer[10] != (Byte)'a'
+                || myAnswer[11] != (Byte)'r'
+                || myAnswer[12] != (Byte)'k'
+                || myAnswer[13] != (Byte)'7'
+                || myAnswer[14] != (Byte)'0'
+                || myAnswer[15] != (Byte)'0')
+                && (myAnswer[6] != (Byte)'M'
+                || myAnswer[7] != (Byte)'M'
+                || myAnswer[8] != (Byte)'3'
+                || myAnswer[9] != (Byte)'0'
+                || myAnswer[10] != (Byte)'0'));
             if (retVal == false)
             {
                 productTypes = Receiver.ProductTypesEnum.NONE;
@@ -208,11 +208,11 @@ namespace CommonLoader
             }
 
             // Check answer
-            statusOK = !(myAnswer[0] != 2 &&
-                       myAnswer[1] != 0 &&
-                       myAnswer[2] != 153 &&
-                       myAnswer[3] != 9 &&
-                       myAnswer[4] != 10 &&
+            statusOK = !(myAnswer[0] != 2 ||
+                       myAnswer[1] != 0 ||
+                       myAnswer[2] != 153 ||
+                       myAnswer[3] != 9 ||
+                       myAnswer[4] != 10 ||
                        myAnswer[5] != 179);
             if (statusOK == false)
             {
@@ -243,11 +243,11 @@ namespace CommonLoader
             }
 
             // Check answer
-            statusOK = !(myAnswer[0] != 2 &&
-                       myAnswer[1] != 0 &&
-                       myAnswer[2] != 153 &&
-                       myAnswer[3] != 8 &&
-                       myAnswer[4] != 10 &&
+            statusOK = !(myAnswer[0] != 2 ||
+                       myAnswer[1] != 0 ||
+                       myAnswer[2] != 153 ||
+                       myAnswer[3] != 8 ||
+                       myAnswer[4] != 10 ||
                        myAnswer[5] != 171);
             if (statusOK == false)
             {
