@@ -102,9 +102,9 @@ namespace CommonLoader
             if (!result) return false;
 
             Stream inputStream = process.StandardOutput.BaseStream;
-            // OpenWrite does not truncate; a shorter new image over an older FWSPARK.bin leaves
+            // FileMode.Create truncates an older FWSPARK.bin, so a shorter new image leaves no
             // stale trailing bytes.
-            FileStream outputStreamWriter = File.OpenWrite(Path.Combine(resultPath, FirmwareSPARKName));
+            FileStream outputStreamWriter = File.Open(Path.Combine(resultPath, FirmwareSPARKName), FileMode.Create, FileAccess.Write);
 
             Byte[] buf = new Byte[4096];
             long bytesCopied = 0;
