@@ -56,7 +56,7 @@ namespace CommonLoader
 				this.myMessage = "Wrong tar file name. There is at least one space character in the file name";
 				return false;
 			}
-			if (selectedFile.Contains(model) && selectedFile.Contains(".tar"))
+			if (selectedFile.StartsWith(model, StringComparison.Ordinal) && selectedFile.Contains(".tar"))
 			{
 				// Check if it is a beta version or not
 				int i = model.Length;
