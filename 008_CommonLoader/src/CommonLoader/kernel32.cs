@@ -30,7 +30,7 @@ namespace CommonLoader
         public static void ScanCommPorts(int maxComPortNumber, ref List<string> commPorts)
         {
             // The same structure and size variable are reused for every port; the size is passed
-            // by reference, so the call may overwrite it before the next port is probed.
+            // by reference, so it is set back to the structure size before each port is probed.
             kernel32.COMMCONFIG com_cnf = new kernel32.COMMCONFIG();
             uint uSize = (uint)Marshal.SizeOf(com_cnf);
             // Port numbers start at 1 and include maxComPortNumber; found names are appended to
@@ -40,6 +40,7 @@ namespace CommonLoader
                 string portName = string.Format("COM{0}", i);
                 // A port counts as present when Windows returns its default configuration; no port
                 // is opened, so ports already in use by another program are still listed.
+                uSize = (uint)Marshal.SizeOf(com_cnf);
                 if (kernel32.GetDefaultCommConfig(portName, ref com_cnf, ref uSize))
                 {
                     commPorts.Add(portName);
@@ -50,6 +51,7 @@ namespace CommonLoader
         /// <summary>
         /// Define a structure of COMMCONFIG
         /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         internal struct COMMCONFIG
         {
             /// <summary>
@@ -90,6 +92,7 @@ namespace CommonLoader
             /// <summary>
             /// Parameter for provider-specific configuration data.
             /// </summary>
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
             public string wcProviderData;
         }
 
