@@ -17,6 +17,7 @@ namespace Brimeto.Tests.Xnp
             Assert.True(AdapterHelper.IsAcceptable(NetworkInterfaceType.Ethernet, null, null));
             Assert.True(AdapterHelper.IsAcceptable(NetworkInterfaceType.Ethernet, new[] { NetworkInterfaceType.Ethernet }, null));
             Assert.False(AdapterHelper.IsAcceptable(NetworkInterfaceType.Wireless80211, new[] { NetworkInterfaceType.Ethernet }, null));
+            Assert.True(AdapterHelper.IsAcceptable(NetworkInterfaceType.Ethernet, null, new[] { NetworkInterfaceType.Wireless80211 }));
         }
     }
 }

@@ -243,9 +243,10 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 return true;
             }
 
-            // With a non-empty exclude list but an empty include list, the include check fails for
-            // every type, so everything is rejected.
-            return IsAcceptable(true, nift, includeList) && IsAcceptable(false, nift, excludeList);
+            // With a non-empty exclude list but an empty include list, every type passes the
+            // include check, so only the exclude list applies.
+            return (includeList == null || includeList.Length == 0 || IsAcceptable(true, nift, includeList))
+                && IsAcceptable(false, nift, excludeList);
         }
 
         public static NetworkInterface[] FilterNetworkInferfaces(NetworkInterface[] adapters,
