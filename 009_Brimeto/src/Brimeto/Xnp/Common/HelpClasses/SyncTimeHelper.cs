@@ -36,9 +36,9 @@ namespace Brimeto.Xnp.Common.HelpClasses
 
         public static TSyncTime LocalDateTimeToSyncTime(DateTime dateTime)
         {
-            // ToFileTimeUtc converts a Local or Unspecified kind as local time before encoding; a
+            // ToFileTime converts a Local or Unspecified kind as local time before encoding; a
             // Utc kind is used as is.
-            long dt = dateTime.ToFileTimeUtc();
+            long dt = dateTime.ToFileTime();
             var high = (uint)((dt >> 32) & 0xFFFFffff);
             return new TSyncTime((uint)(dt & 0xFFFFffff), high);
         }
