@@ -151,6 +151,7 @@ namespace Brimeto.Tests.Sx
     {
       var install = this.StartFirmware();
       Assert.False(this._sx.GetInstrumentInfo());
+      Assert.True(((SXxOperations)this._sx).IsBusy);
       Assert.True(await install);
       Assert.Equal((int)TimErrorCodeEnum.TimErrorBusy, (int)this.Result("GetInstrumentInfo").Element("ErrorCode"));
     }

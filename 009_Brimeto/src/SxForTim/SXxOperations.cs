@@ -130,6 +130,9 @@ namespace SxForTim
 
     private static readonly object Lock = new object();
 
+    [ThreadStatic]
+    private static bool _rejectedAsBusy;
+
     public event ProgressCallback OnReportProgress;
 
     public event StatusCallback OnReportStatus;
@@ -367,6 +370,7 @@ namespace SxForTim
             this._sxInstrument.InstallFirmware(firmwareFilename);
             if (!this._firmwareUpdateDoneEvent.WaitOne(1200000))
             {
+              this._firmwareUpdateStatus = false;
               this.ReportStatus(TimStatusCodeEnum.TimStatusFirmwareUpdateTimeout, "Overall update timeout");
               // Update has not completed in time
               // Report as failed
@@ -427,6 +431,7 @@ namespace SxForTim
       if (this.IsBusy)
       {
         ReportResult(TimErrorCodeEnum.TimErrorBusy, operationName);
+        _rejectedAsBusy = true;
         return false;
       }
       this._busy = true;
@@ -449,6 +454,11 @@ namespace SxForTim
 
     private bool EndOperation(string operationName)
     {
+      if (_rejectedAsBusy)
+      {
+        _rejectedAsBusy = false;
+        return true;
+      }
       this.Disconnect();
       this._busy = false;
       Console.WriteLine("Busy = " + this._busy);
