@@ -32,9 +32,10 @@ namespace Brimeto.Xnp.Wrapper.Reflection
         /// <param name="name">The Type of list.</param>
         /// <param name="collection">The Collection to copy into this instance.</param>
         public TypeCollection(string name, IEnumerable<DeviceValueType> collection)
-            : base(collection)
+            : base()
         {
             _name = name;
+            AddRange(collection);
         }
 
         /// <summary>
