@@ -67,7 +67,7 @@ namespace Brimeto.InstallManager.Installer
         public string CustomDataFolderInformation { get { return "建立一个包含自訂資料檔案的資料夾作為軟體安裝、升級或需要时的一部分傳送到控制器。\r\n\r\n用“安装更新”標籤中的“待上傳自訂資料檔案夾”項目管理是否傳送檔案和从哪個(些)資料夾傳送。"; } }
         public string DeletingDataFilesOnDevice { get { return "刪除設備中的資料檔案..."; } }
         /// <summary>
-        /// {0} is used three times and {1} once, so exactly two arguments are needed. The \r\n\r\n
+        /// {0} is used twice and {1} once, so exactly two arguments are needed. The \r\n\r\n
         /// pairs give the blank lines between paragraphs in the dialog.
         /// </summary>
         public string DowngradeInstructions { get { return "不能安裝{0}版本{1}。\r\n\r\n已經安裝了一個較新版本的{0}，必須先卸載了它才能繼續。\r\n\r\n點擊“更多資訊”獲得關於如何安裝早期版本軟體的說明。"; } }
@@ -195,7 +195,7 @@ namespace Brimeto.InstallManager.Installer
         public string CreateDemoLicenses { get { return "建立演示許可"; } }
         public string NoDemonstrationsAvailableToClaimForThisDevice { get { return "聲明此設備沒有演示可用。"; } }
         /// <summary>
-        /// {0} appears three times and takes one argument. The button names are quoted here as
+        /// {0} appears twice and takes one argument. The button names are quoted here as
         /// literal text, so they have to stay in step with the button captions shown to the user.
         /// </summary>
         public string ThereIsAlreadyADemoVersionInstalled { get { return "已經安裝了{0}的演示版本。\r\n\r\n 您將要安裝{0}的許可版本，因此建議您在繼續之前卸載演示版本。\r\n\r\n 點擊'卸載'先卸載軟體的演示版本，或點擊'確定'繼續而不卸載。"; } }

@@ -594,8 +594,8 @@ namespace Brimeto.Xnp.Wrapper.Reflection
                     foreach (var fi in fields)
                     {
                         // "value__" is the compiler's backing field that holds an enum's value.
-                        // GetFields returns it only when instance fields are included, so it
-                        // should not appear here, and the name check is a guard.
+                        // GetFields returns it beside the enum's members, and it has no static
+                        // value to read, so it is skipped by name.
                         if (fi.Name != "value__")
                         {
                             int value = Convert.ToInt32(fi.GetValue(null));

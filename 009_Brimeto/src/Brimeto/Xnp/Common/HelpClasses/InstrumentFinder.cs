@@ -204,8 +204,8 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 {
                     var maxCount = t.MaxCount;
                     // The count is incremented before the check. With MaxCount 6 the timer is
-                    // removed on its fifth tick, so including the first send the target is sent 6
-                    // times in total.
+                    // removed on its sixth tick, which still sends, so including the first send the
+                    // target is sent 7 times in total.
                     var curCount = ++t.CurrentCount;
                     bool isElapsed = maxCount < (curCount + 1);
                     System.Diagnostics.Trace.WriteLine(string.Format("Search({0}, {1}, TimerId={2}, isElapsed={3}, Count={4})", repeatCount, repeatDelayMs, t.Id, isElapsed, t.CurrentCount));

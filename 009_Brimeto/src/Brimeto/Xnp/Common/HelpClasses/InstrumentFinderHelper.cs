@@ -114,7 +114,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             // With a 100 ms sleep and up to 200 ms wait per cycle, 10 misses take roughly 1 to 3
             // seconds, so timeOutMs should be larger than that.
             int notFoundCounter = 0; //counts number of search cycles during wich the instrument is not found
-            while (timeElapsed.ElapsedMilliseconds < timeOutMs && (notFoundCounter < 10)) //workaround: check timeout and immediately try again if instrument not discovered within wait event (Mantis 13611)
+            while (timeElapsed.ElapsedMilliseconds < timeOutMs && (notFoundCounter < 10)) //workaround: check timeout and immediately try again if instrument not discovered within wait event
             {
                 _instrumentFinder.Search();
                 Thread.Sleep(100);
@@ -199,7 +199,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             WaitHandle[] waitHandles = new WaitHandle[] { _instrumentFinderDiscoverQueue.DataAvalible }; //we wait for data or timeout
             res = false;
             int notFoundCounter = 0; //counts number of search cycles during wich WiFi is not found
-            while (timeElapsed.ElapsedMilliseconds < timeOutMs && (notFoundCounter < 10)) //workaround: check timeout and immediately try again if instrument not discovered within wait event (Mantis 13611)
+            while (timeElapsed.ElapsedMilliseconds < timeOutMs && (notFoundCounter < 10)) //workaround: check timeout and immediately try again if instrument not discovered within wait event
             {
                 _instrumentFinder.Search();
                 bool found = false;
