@@ -330,7 +330,7 @@ namespace FileTransfer
             Device.SplitFilePath(pathName, out driveName, out fileName, FilePathStyle.Unix);
 
             // Uploads are offered in blocks of 32768 bytes.
-            preferredBlockLength = 32768;
+            preferredBlockLength = Sp4FileWriteRequest.PREFERRED_BLOCK_LENGTH;
 
             AsyncRequest request = new Sp4FileWriteRequest(this.Connection, driveName, fileName, createNew);
 

@@ -85,7 +85,7 @@ namespace FileTransfer
                 Byte[] result = new Byte[maxCharacters];
                 Char[] responseHeader = new Char[Sp4FileGetRequest.FIL_GET_RESPONSE.Length];
 
-                int endOfHeader = Sp4FileGetRequest.FLAGS_POSITION + 7;
+                int endOfHeader = Sp4FileGetRequest.DATA_POSITION;
 
                 int numBytesRead = 0;
                 BinaryReader binaryReader = null;
@@ -154,7 +154,7 @@ namespace FileTransfer
                         {
                             // The reader was moved by the stage 1 read, so it is set back to the
                             // header start.
-                            this.ResponseStream.Seek(ACK_RESPONSE.Length + 2, SeekOrigin.Begin);
+                            this.ResponseStream.Seek(Sp4FileGetRequest.ACK_REQUIRED, SeekOrigin.Begin);
 
                             binaryReader.Read(responseHeader, 0, Sp4FileGetRequest.FIL_GET_RESPONSE.Length);
 

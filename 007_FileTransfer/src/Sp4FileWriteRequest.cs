@@ -122,7 +122,7 @@ namespace FileTransfer
                 int n = 0;
                 int t = 0;
 
-                byte[] buf = new byte[1024];
+                byte[] buf = new byte[BLOCK_LENGTH];
 
                 System.IO.StreamReader sr = null;
 

@@ -5,7 +5,7 @@ namespace CommonLoader
         // Constante de chaine de caractere
         public const string LogUpgradeFileName = "Loader";
         /// <summary>
-        /// File names here match the literals used by ProcessUpgradeFileBin for its output files.
+        /// The firmware names are the output files of ProcessUpgradeFileBin.
         /// </summary>
         public const string TemporaryFolder = "FWLoader";
         public const string FirmwareMSLName = "FWMSL.bin";

@@ -212,7 +212,7 @@ namespace CommonLoader
                 FileStream MSLFileLStream;
                 // Combined Image MSL + BD  
                 // Open a new file for the MSL image.
-                MSLFileLStream = File.Open(Path.Combine(resultPath, "FWMSL.bin"), FileMode.Create, FileAccess.Write, FileShare.Write);
+                MSLFileLStream = File.Open(Path.Combine(resultPath, Constants.FirmwareMSLName), FileMode.Create, FileAccess.Write, FileShare.Write);
                 if (MSLFileLStream == null)
                 {
                     MSLFileLStream.Close();
@@ -245,7 +245,7 @@ namespace CommonLoader
 
                 FileStream BDFileStream;
                 // Open a new file for the BD image.
-                BDFileStream = File.Open(Path.Combine(resultPath, "FWBD.timg"), FileMode.Create, FileAccess.Write, FileShare.Write);
+                BDFileStream = File.Open(Path.Combine(resultPath, Constants.FirmwareBDName), FileMode.Create, FileAccess.Write, FileShare.Write);
                 if (BDFileStream == null)
                 {
                     inStream.Close();
@@ -278,7 +278,7 @@ namespace CommonLoader
                 // BD Image only
 				FileStream BDFileStream;
                 // Open a new file for the BD image.
-                BDFileStream = File.Open(Path.Combine(resultPath, "FWBD.timg"), FileMode.Create, FileAccess.Write, FileShare.Write);
+                BDFileStream = File.Open(Path.Combine(resultPath, Constants.FirmwareBDName), FileMode.Create, FileAccess.Write, FileShare.Write);
                 if (BDFileStream == null)
                 {
                     inStream.Close();

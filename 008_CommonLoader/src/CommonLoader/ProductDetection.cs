@@ -154,7 +154,7 @@ namespace CommonLoader
                                 // The log file name includes the serial number, so it must be set
                                 // after SerialNumber has been assigned.
                                 GarviRo.Diagnostics.LogFile.Settings.ApplicationName = string.Format("SN{0}_{1}",
-                                    Communication.MyDetectingSettings.SerialNumber, "Loader");
+                                    Communication.MyDetectingSettings.SerialNumber, Constants.LogUpgradeFileName);
 
                                 // A DCOL beta expiry always blocks the upgrade. Unlike the PASH
                                 // path, there is no file-list fallback here.
@@ -247,7 +247,7 @@ namespace CommonLoader
                 Communication.MyPASHCommands.ConfigureBacklight(Communication.MySerialPort, myCancel, 0);
 
                 GarviRo.Diagnostics.LogFile.Settings.ApplicationName = string.Format("SN{0}_{1}",
-                    Communication.MyDetectingSettings.SerialNumber, "Loader");
+                    Communication.MyDetectingSettings.SerialNumber, Constants.LogUpgradeFileName);
 
                 // The beta-expiry check runs only when the firmware version has exactly two dots,
                 // as in "1.2.3". Versions with any other number of dots skip straight to the

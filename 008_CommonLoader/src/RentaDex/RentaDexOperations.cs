@@ -435,7 +435,7 @@ namespace RentaDex
                 {
                     // A folder name stamped to the millisecond keeps each run apart. Any leftover
                     // folder with the same name is deleted first.
-                    tempFolderPath = Path.Combine(Path.GetTempPath(), string.Format("{0}{1}", "FWLoader", DateTime.Now.ToString("yyyyMMddHHmmssfff")));
+                    tempFolderPath = Path.Combine(Path.GetTempPath(), string.Format("{0}{1}", CommonLoader.Constants.TemporaryFolder, DateTime.Now.ToString("yyyyMMddHHmmssfff")));
                 }
                 catch
                 {

@@ -389,8 +389,8 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 _instrumentFinder = new InstrumentFinder();
                 _instrumentFinder.Discover += OnInstrumentConnect;
                 // The finder reports only devices answering these two search types.
-                _instrumentFinder.AddSearch(@"urn:brimeto-com:device:maintain");
-                _instrumentFinder.AddSearch(@"urn:brimeto-com:device:survey");
+                _instrumentFinder.AddSearch(InstrumentFinder.MaintainUUID);
+                _instrumentFinder.AddSearch(InstrumentFinder.SurveyUUID);
             }
         }
 
