@@ -156,7 +156,7 @@ namespace FileTransfer
         public static String CombineFilePath(String driveName, String folderName, String fileName, FilePathStyle pathStyle)
         {
             StringBuilder builder;
-            String filePathStyles = "/\\";
+            String separators = "/\\";
             char styleSeparator = (pathStyle == Device.FilePathStyle.Unix) ? '/' : '\\';
 
             builder = new StringBuilder();
@@ -168,7 +168,7 @@ namespace FileTransfer
 
                 // Replaces each separator that does not match the chosen style. Only the folder is
                 // normalised. The drive and file are appended as given.
-                foreach (char seperator in filePathStyles.Where(s => s != styleSeparator))
+                foreach (char seperator in separators.Where(s => s != styleSeparator))
                 {
                     if (folderName.Contains(seperator))
                     {

@@ -66,8 +66,8 @@ namespace FileTransfer
                 // gathered so far.
                 const int BLOCK_LENGTH = 16384;
                 byte[] binaryBuffer = new byte[BLOCK_LENGTH];
-                int numBytesRead = 0;       // Total number of characters read
-                int numValuesRead = 0;      // Total number of file/folder info received
+                int numBytesRead = 0;       // Number of bytes of the last read
+                int totalBytesRead = 0;     // Total number of bytes received
                 int numValuesExpected = -1; // Number expected
 
                 System.IO.StreamReader reader = null;
@@ -95,7 +95,7 @@ namespace FileTransfer
                     }
                     // This counts bytes, not list entries, so the 17 test below means "at least 17
                     // bytes have arrived", about the length of the "$PASHR,FIL,LST,N," header.
-                    numValuesRead += numBytesRead;
+                    totalBytesRead += numBytesRead;
 
                     // Append the response block to our response stream
                     ResponseStream.Seek(0, System.IO.SeekOrigin.End);
@@ -120,7 +120,7 @@ namespace FileTransfer
                     }
                     
                     // Get the number of values that we should get for this request and make sure it's valid
-                    if ((numValuesExpected == -1) && (numValuesRead >= 17))
+                    if ((numValuesExpected == -1) && (totalBytesRead >= 17))
                     {
                         // $PASHR,FIL,LST,<number>
                         System.Text.RegularExpressions.Regex rgxValues = new System.Text.RegularExpressions.Regex(@"PASHR,FIL,LST,([0-9]+)[^0-9]");

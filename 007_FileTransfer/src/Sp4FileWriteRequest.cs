@@ -128,7 +128,7 @@ namespace FileTransfer
 
                 string responseString;
                 // Replies are the prefix plus a numeric result; 0 means success.
-                string append = "$PASHR,FIL,WRT,";   // will append a result code of 8,11,0 etc 
+                string replyPrefix = "$PASHR,FIL,WRT,";   // followed by a result code of 8,11,0 etc
 
                 Failed = false;
 
@@ -156,23 +156,23 @@ namespace FileTransfer
                     sr = new System.IO.StreamReader(ResponseStream);
                     responseString = sr.ReadToEnd();
 
-                    if ((index = responseString.IndexOf(append)) != -1 )
+                    if ((index = responseString.IndexOf(replyPrefix)) != -1 )
                     {
                         // Only try to decode it if we have a <CR><LF> (e.g. a complete response)
                         if (responseString.IndexOf('\n', index) != -1)
                         {
                             // The result codes are matched as text, so "{prefix}0" also matches a
                             // reply that starts with the same digit.
-                            if (responseString.Contains(string.Format("{0}0", append)))
+                            if (responseString.Contains(string.Format("{0}0", replyPrefix)))
                             {
                                 done = true;
                             }
-                            else if (responseString.Contains(string.Format("{0}11", append)))
+                            else if (responseString.Contains(string.Format("{0}11", replyPrefix)))
                             {
                                 Failed = true;
                                 FilWriteError = 20;
                             }
-                            else if (responseString.Contains(string.Format("{0}8", append)))
+                            else if (responseString.Contains(string.Format("{0}8", replyPrefix)))
                             {
                                 Failed = true;
                                 FilWriteError = 20;

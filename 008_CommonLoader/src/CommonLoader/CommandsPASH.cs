@@ -2539,13 +2539,11 @@ namespace CommonLoader
             }
         }
 
-        private bool SendPASHS_PRT(SerialPort stream, char port, int baudRate)
+        private bool SendPASHS_PRT(SerialPort stream, char port, int baudRateCode)
         {
             if (stream.IsOpen)
             {
-                // baudRate here is the code passed from ConfigurePortBaudRate, not a speed in bits
-                // per second.
-                stream.Write(String.Format("$PASHS,PRT,{0},{1}\r\n", port, baudRate));
+                stream.Write(String.Format("$PASHS,PRT,{0},{1}\r\n", port, baudRateCode));
 
                 MyErrorMessage = "";
                 myCommandStatus = CommandStatusEnum.Sent;

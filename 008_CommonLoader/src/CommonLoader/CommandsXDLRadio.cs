@@ -125,12 +125,12 @@ namespace CommonLoader
 
             if (result == CommandResultsEnum.OK)
             {
-                String stream = System.Text.Encoding.UTF8.GetString(this.MyAnswer);
+                String reply = System.Text.Encoding.UTF8.GetString(this.MyAnswer);
                 // The reply is split on both ',' and '*', so the checksum after '*' becomes the
                 // last of the nine fields. Field 6 is the payload byte count and field 7 holds
                 // that many bytes as hex, two characters each. For example, "3" requires a
                 // 6-character field 7.
-                answerFields = stream.Split(new Char[] { ',', '*' });
+                answerFields = reply.Split(new Char[] { ',', '*' });
 
                 if (answerFields.Length == 9 && answerFields[7].Length == Convert.ToInt32(answerFields[6]) * 2)
                 {
@@ -263,9 +263,9 @@ namespace CommonLoader
 
             if (this.GetAnswer(isCancel, 400))
             {
-                String stream = System.Text.Encoding.UTF8.GetString(this.MyAnswer);
+                String reply = System.Text.Encoding.UTF8.GetString(this.MyAnswer);
 
-                if (!stream.Contains(answer))
+                if (!reply.Contains(answer))
                 {
                     return CommandResultsEnum.BadAnswer;
                 }

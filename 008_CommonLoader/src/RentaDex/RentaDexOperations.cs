@@ -2028,20 +2028,18 @@ namespace RentaDex
         /// </summary>
         bool OpenLogFile()
         {
-            string tempFolderPath;
-            Exception e;
+            string logFolderPath;
             if (CommonLoader.Communication.MyLog == null)
             {
-                tempFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + MyWorkingFolderPath;
-                if (Directory.Exists(tempFolderPath) == false)
+                logFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + MyWorkingFolderPath;
+                if (Directory.Exists(logFolderPath) == false)
                 {
                     try
                     {
-                        Directory.CreateDirectory(tempFolderPath);
+                        Directory.CreateDirectory(logFolderPath);
                     }
-                    catch (Exception e2)
+                    catch (Exception e)
                     {
-                        e = e2;
                         myMessage = "Folder creation failed: " + e.Message;
                         myError = true;
                         return false;
@@ -2049,9 +2047,9 @@ namespace RentaDex
                 }
                 // Checked again after creation, because CreateDirectory can return without the
                 // folder existing yet. The message covers the Explorer case.
-                if (Directory.Exists(tempFolderPath) == false)
+                if (Directory.Exists(logFolderPath) == false)
                 {
-                    myMessage = "Fail to create the log folder. If you have a Windows Explorer opened on " + tempFolderPath + ", please close it and retry.";
+                    myMessage = "Fail to create the log folder. If you have a Windows Explorer opened on " + logFolderPath + ", please close it and retry.";
                     myError = true;
                     return false;
                 }
@@ -2059,14 +2057,13 @@ namespace RentaDex
                 string fileName = string.Format("{0}{1}.log", MyLogUpgradeFileName, System.DateTime.Now.ToString("yyyyMMdd"));
                 try
                 {
-                    if (File.Exists(Path.Combine(tempFolderPath, fileName)) == true)
-                        CommonLoader.Communication.MyLog = new System.IO.StreamWriter(Path.Combine(tempFolderPath, fileName), true);
+                    if (File.Exists(Path.Combine(logFolderPath, fileName)) == true)
+                        CommonLoader.Communication.MyLog = new System.IO.StreamWriter(Path.Combine(logFolderPath, fileName), true);
                     else
-                        CommonLoader.Communication.MyLog = new System.IO.StreamWriter(Path.Combine(tempFolderPath, fileName));
+                        CommonLoader.Communication.MyLog = new System.IO.StreamWriter(Path.Combine(logFolderPath, fileName));
                 }
-                catch (Exception e2)
+                catch (Exception e)
                 {
-                    e = e2;
                     myMessage = "Fail to create log file: " + e.Message;
                     myError = true;
                     return false;
@@ -2088,9 +2085,8 @@ namespace RentaDex
 
                 CommonLoader.Communication.MyLog.WriteLine(string.Format("{0} V{1}.{2}.{3}", DateTime.Now.ToString(), v[1], v[2], v[3]));
             }
-            catch (Exception e2)
+            catch (Exception e)
             {
-                e = e2;
                 myMessage = "Fail to Write log file: " + e.Message;
                 myError = true;
                 return false;
