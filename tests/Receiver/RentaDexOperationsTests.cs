@@ -84,7 +84,7 @@ namespace Brimeto.Tests.Receiver
     }
 
     [Fact]
-    public void SetOptionInstallsAnOptionTheReceiverThenReportsInstalled()
+    public void SetOptionInstallsAnOptionTheReceiverAcceptsThenReportsInstalled()
     {
       this.Detect();
 
