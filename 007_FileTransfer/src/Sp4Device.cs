@@ -142,7 +142,6 @@ namespace FileTransfer
             RemoteDriveInfo internalUserData = new RemoteDriveInfo(this, RemoteDriveTypeEnum.Fixed, Sp4Device.MemoryType.Internal_User_Data);
             RemoteDriveInfo internalLogFile = new RemoteDriveInfo(this, RemoteDriveTypeEnum.Fixed, Sp4Device.MemoryType.Internal_Log_File);
             RemoteDriveInfo sd = new RemoteDriveInfo(this, RemoteDriveTypeEnum.Removable, Sp4Device.MemoryType.SD_Card);
-            RemoteDriveInfo usb = new RemoteDriveInfo(this, RemoteDriveTypeEnum.Removable, Sp4Device.MemoryType.USB_Memory);
 
             driveList.Add(internalUserData);
             driveList.Add(internalLogFile);
@@ -151,14 +150,11 @@ namespace FileTransfer
 
             if (fileStatusRequest != null && fileStatusRequest.TotalMemory > 0)
             {
-                // SP80 reports an SD card. The other listed models also report the SD card, the
-                // drive the status request asked about for them. An unlisted name adds nothing.
+                // The listed models report the SD card, the drive the status request asked about
+                // for them. An unlisted name adds nothing.
                 switch (this.Name)
                 {
                     case Sp4Device.SP80_DeviceName:
-                        driveList.Add(sd);
-                        break;
-
                     case Sp4Device.MB1_DeviceName:
                     case Sp4Device.SP60_DeviceName:
                     case Sp4Device.MB2_DeviceName:
