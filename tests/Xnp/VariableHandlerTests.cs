@@ -54,6 +54,10 @@ namespace Brimeto.Tests.Xnp
             ids = new TArray<TU16>();
             handler.TVarGetIdList(device, 16, ref ids);
             Assert.Single(ids);
+            Assert.True(handler.PtVarCommit(device, new[] { new VariableItem(new Var_GammaCorrectionMc(new TArray<DataRegisterPair>())) }).IsOk);
+            ids = new TArray<TU16>();
+            handler.PVarGetIdList(device, 1, ref ids);
+            Assert.Equal(new TArray<TU16> { Var_GammaCorrectionMc.VariableId }, ids);
 
             Assert.True(handler.PVarClear(device, Item(0)).IsOk);
             Assert.Null(Get(true));

@@ -77,8 +77,7 @@ public class Var_GammaCorrectionMc : Brimeto.Types.Devices.VariableType
     {
         get
         {
-            // Category 2 here; the other camera variables in this namespace return 1.
-            return 2;
+            return 1;
             ;
         }
     }
