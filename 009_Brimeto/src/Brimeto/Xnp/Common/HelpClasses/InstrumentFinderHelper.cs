@@ -202,6 +202,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
             while (timeElapsed.ElapsedMilliseconds < timeOutMs && (notFoundCounter < 10)) //workaround: check timeout and immediately try again if instrument not discovered within wait event
             {
                 _instrumentFinder.Search();
+                Thread.Sleep(100);
                 bool found = false;
                 if (WaitHandle.WaitAny(waitHandles, 200) == 0) // operation completed
                 {
